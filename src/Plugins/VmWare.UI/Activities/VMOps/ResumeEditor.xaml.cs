@@ -1,0 +1,83 @@
+using System.Windows;
+using System.Windows.Controls;
+using BelveNex.Plugins.VmWare.Activities.VMOps;
+using BelveNex.Plugins.VmWare.Binders;
+using BelveNex.Plugins.UI;
+using BelveNex.Plugins.UI.WPF;
+using BelveNex.Plugins.UI.WPF.Controls;
+using BelveNex.Plugins.VmWare.UI.Controls;
+
+using R = BelveNex.Resources.Plugins.VmWare.R;
+
+namespace BelveNex.Plugins.VmWare.UI.Activities.VMOps
+{
+    /// <summary>
+    /// Interaction logic for ResumeEditor.xaml
+    /// </summary>
+    [ActivityPresentation(Presents = typeof(ResumeActivity))]
+    public partial class ResumeEditor : ActivityPropertyPane
+    {
+        /// <summary>
+        /// Construction - initialize components and bind events.
+        /// </summary>
+        public ResumeEditor()
+        {
+            InitializeComponent();
+            ActivityChanged += ResumeEditor_ActivityChanged;
+            ActivityChanging += ResumeEditor_ActivityChanging;
+            ActivityValidating += ResumeEditor_ActivityValidating;
+        }
+
+        /// <summary>
+        /// The binder used to bind values to controls.
+        /// </summary>
+        public ResumeBinder Binder
+        {
+            get { return DataContext as ResumeBinder; }
+            set { DataContext = value; }
+        }
+
+        /// <summary>
+        /// Allow host program to validate the current input
+        /// before assigning changes to our activity object.
+        /// </summary>
+        private void ResumeEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        {
+            args.IsValid = false;
+
+            if (!ucCec.Validate(this))
+                return;
+
+            if (!Validate(txtVmPath, !string.IsNullOrEmpty(txtVmPath.Text), R.SpecifyValidVmPath))
+                return;
+
+            args.IsValid = true;
+        }
+
+        /// <summary>
+        /// Raised before the Activity changes are made to our activity object.
+        /// </summary>
+        private void ResumeEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        {
+            var p = args.Parameters;
+
+            ucCec.Save(p);
+            Binder.Save(p, this);
+            p.Set("VMPATH", txtVmPath.Text, false);
+        }
+
+        /// <summary>
+        /// Raised after the Activity changes are made to our activity object.
+        /// </summary>
+        private void ResumeEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        {
+            var p = args.Parameters;
+
+            Binder = args.Binder as ResumeBinder;
+
+            ucCec.Load(p);
+
+            expVm.IsExpanded = true;
+        }
+    }
+}
