@@ -92,15 +92,15 @@ namespace BelveNex.Plugins.VmWare.UI.Controls
                 HostType lHostType = Binder.HostType;
                 if (lHostType == HostType.Remote || lHostType == HostType.VCenter)
                 {
-                    if (!parent.Validate(txtHostName, !string.IsNullOrWhiteSpace(txtHostName.Text), global::Resources.Plugins.VmWare.R.SpecifyValidHostname)) return false;
+                    if (!parent.Validate(txtHostName, !string.IsNullOrWhiteSpace(txtHostName.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidHostname)) return false;
                 }
-                if (!parent.Validate(txtVmPath, !string.IsNullOrEmpty(txtVmPath.Text), global::Resources.Plugins.VmWare.R.SpecifyValidVmPath)) return false;
-                if (!parent.Validate(txtGuestUsername, !string.IsNullOrEmpty(txtGuestUsername.Text), global::Resources.Plugins.VmWare.R.SpecifyValidUsername)) return false;
-                if (!parent.Validate(txtGuestPassword, !string.IsNullOrEmpty(txtGuestPassword.Password), global::Resources.Plugins.VmWare.R.SpecifyValidPassword)) return false;
+                if (!parent.Validate(txtVmPath, !string.IsNullOrEmpty(txtVmPath.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidVmPath)) return false;
+                if (!parent.Validate(txtGuestUsername, !string.IsNullOrEmpty(txtGuestUsername.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidUsername)) return false;
+                if (!parent.Validate(txtGuestPassword, !string.IsNullOrEmpty(txtGuestPassword.Password), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidPassword)) return false;
             }
             else
             {
-                if (!parent.Validate(cmbSession, !string.IsNullOrWhiteSpace(cmbSession.Text), global::Resources.Plugins.VmWare.R.SpecifyValidSession)) return false;
+                if (!parent.Validate(cmbSession, !string.IsNullOrWhiteSpace(cmbSession.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidSession)) return false;
             }
 
             return true;

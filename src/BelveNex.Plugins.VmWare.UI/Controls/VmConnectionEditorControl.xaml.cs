@@ -78,11 +78,11 @@ namespace BelveNex.Plugins.VmWare.UI.Controls
             {
                 HostType lHostType = (HostType)cmbHostType.SelectedValue;
                 if (lHostType == HostType.Remote || lHostType == HostType.VCenter)
-                    if (!parent.Validate(txtHostName, !string.IsNullOrWhiteSpace(txtHostName.Text), global::Resources.Plugins.VmWare.R.SpecifyValidHostname)) return false;
+                    if (!parent.Validate(txtHostName, !string.IsNullOrWhiteSpace(txtHostName.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidHostname)) return false;
             }
             else
             {
-                if (!parent.Validate(cmbSession, !string.IsNullOrWhiteSpace(cmbSession.Text), global::Resources.Plugins.VmWare.R.SpecifyValidSession)) return false;
+                if (!parent.Validate(cmbSession, !string.IsNullOrWhiteSpace(cmbSession.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidSession)) return false;
             }
 
             return true;

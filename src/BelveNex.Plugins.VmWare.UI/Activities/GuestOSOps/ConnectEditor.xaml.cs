@@ -46,20 +46,20 @@ namespace BelveNex.Plugins.VmWare.UI.Activities.GuestOSOps
             if (Binder.HostType == HostType.Workstation || Binder.HostType == HostType.WorkstationLocal)
             {
                 if (!Validate(txtHostName, !string.IsNullOrWhiteSpace(txtHostName.Text),
-                    Resources.Plugins.VmWare.R.SpecifyValidHostname)) return;
+                    BelveNex.Resources.Plugins.VmWare.R.SpecifyValidHostname)) return;
             }
 
             if (!Validate(cmbSession, !string.IsNullOrEmpty(cmbSession.Text),
-                 Resources.Plugins.VmWare.R.SpecifyValidSession)) return;
+                 BelveNex.Resources.Plugins.VmWare.R.SpecifyValidSession)) return;
 
             if (!Validate(txtVmPath, !string.IsNullOrEmpty(txtVmPath.Text),
-              Resources.Plugins.VmWare.R.SpecifyValidVmPath)) return;
+              BelveNex.Resources.Plugins.VmWare.R.SpecifyValidVmPath)) return;
 
             if (!Validate(txtGuestUsername, !string.IsNullOrEmpty(txtGuestUsername.Text),
-                 Resources.Plugins.VmWare.R.SpecifyValidUsername)) return;
+                 BelveNex.Resources.Plugins.VmWare.R.SpecifyValidUsername)) return;
 
             if (!Validate(txtGuestPassword, !string.IsNullOrEmpty(txtGuestPassword.Password),
-                Resources.Plugins.VmWare.R.SpecifyValidPassword)) return;
+                BelveNex.Resources.Plugins.VmWare.R.SpecifyValidPassword)) return;
 
             args.IsValid = true;
         }

@@ -45,10 +45,10 @@ namespace BelveNex.Plugins.VmWare.UI.Activities.GuestOSOps
             if (!ucCec.Validate(this)) return;
 
             if (!Validate(txtHostFilePath, !string.IsNullOrEmpty(txtHostFilePath.Text),
-               Resources.Plugins.VmWare.R.SpecifyValidFile)) return;
+               BelveNex.Resources.Plugins.VmWare.R.SpecifyValidFile)) return;
 
             if (!Validate(txtGuestFilePath, !string.IsNullOrEmpty(txtGuestFilePath.Text),
-               Resources.Plugins.VmWare.R.SpecifyValidFile)) return;
+               BelveNex.Resources.Plugins.VmWare.R.SpecifyValidFile)) return;
 
             args.IsValid = true;
         }

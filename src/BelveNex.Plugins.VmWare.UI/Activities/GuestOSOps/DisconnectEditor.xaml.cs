@@ -42,7 +42,7 @@ namespace BelveNex.Plugins.VmWare.UI.Activities.GuestOSOps
             args.IsValid = false;
 
             if (!Validate(cmbSession, !string.IsNullOrEmpty(cmbSession.Text),
-                 Resources.Plugins.VmWare.R.SpecifyValidSession)) return;
+                 BelveNex.Resources.Plugins.VmWare.R.SpecifyValidSession)) return;
 
             args.IsValid = true;
         }

@@ -44,10 +44,10 @@ namespace BelveNex.Plugins.VmWare.UI.Activities.GuestOSOps
             if (!ucCec.Validate(this)) return;
 
             if (!Validate(txtUsername, !string.IsNullOrEmpty(txtUsername.Text),
-                 Resources.Plugins.VmWare.R.SpecifyValidUsername)) return;
+                 BelveNex.Resources.Plugins.VmWare.R.SpecifyValidUsername)) return;
 
             if (!Validate(txtPassword, !string.IsNullOrEmpty(txtPassword.Password),
-                 Resources.Plugins.VmWare.R.SpecifyValidPassword)) return;
+                 BelveNex.Resources.Plugins.VmWare.R.SpecifyValidPassword)) return;
 
             args.IsValid = true;
         }

@@ -45,10 +45,10 @@ namespace BelveNex.Plugins.VmWare.UI.Activities.GuestOSOps
 
 
             if (!Validate(txtGuestFilePath, !string.IsNullOrEmpty(txtGuestFilePath.Text),
-               Resources.Plugins.VmWare.R.SpecifyValidFile)) return;
+               BelveNex.Resources.Plugins.VmWare.R.SpecifyValidFile)) return;
 
             if (!Validate(txtNewName, !string.IsNullOrEmpty(txtNewName.Text),
-                Resources.Plugins.VmWare.R.SpecifyValidNewName)) return;
+                BelveNex.Resources.Plugins.VmWare.R.SpecifyValidNewName)) return;
 
             args.IsValid = true;
         }

@@ -33,8 +33,8 @@ namespace BelveNex.Plugins.VmWare.UI.Activities.VMOps
             args.IsValid = false;
 
             if (!ucCec.Validate(this)) return;
-            if (!Validate(txtVmPath, !String.IsNullOrEmpty(txtVmPath.Text), Resources.Plugins.VmWare.R.SpecifyValidVmPath)) return;
-            if (!Validate(txtName, !String.IsNullOrEmpty(txtName.Text), Resources.Plugins.VmWare.R.SpecifyValidName)) return;
+            if (!Validate(txtVmPath, !String.IsNullOrEmpty(txtVmPath.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidVmPath)) return;
+            if (!Validate(txtName, !String.IsNullOrEmpty(txtName.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidName)) return;
 
             args.IsValid = true;
         }

@@ -33,8 +33,8 @@ namespace BelveNex.Plugins.VmWare.UI.Activities.VMOps
             args.IsValid = false;
 
             if (!ucCec.Validate(this)) return;
-            if (!Validate(txtVmPath, !String.IsNullOrEmpty(txtVmPath.Text), Resources.Plugins.VmWare.R.SpecifyValidVmPath)) return;
-            if (!Validate(txtDataset, !String.IsNullOrEmpty(txtDataset.Text), Resources.Plugins.VmWare.R.SpecifyValidDataset)) return;
+            if (!Validate(txtVmPath, !String.IsNullOrEmpty(txtVmPath.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidVmPath)) return;
+            if (!Validate(txtDataset, !String.IsNullOrEmpty(txtDataset.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidDataset)) return;
 
             args.IsValid = true;
         }

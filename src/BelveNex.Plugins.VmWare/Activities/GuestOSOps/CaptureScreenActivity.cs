@@ -1,0 +1,9 @@
+namespace BelveNex.Plugins.VmWare.Activities.GuestOSOps
+{
+    /// <summary>
+    /// Captures the screen of the guest.
+    /// </summary>
+    public class CaptureScreenActivity
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace BelveNex.Plugins.VmWare.Activities.GuestOSOps
+{
+    /// <summary>
+    /// Closes a session with a guest.
+    /// </summary>
+    public class DisconnectActivity
+    {
+    }
+}

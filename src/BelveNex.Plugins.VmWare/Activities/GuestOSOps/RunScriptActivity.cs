@@ -1,0 +1,9 @@
+namespace BelveNex.Plugins.VmWare.Activities.GuestOSOps
+{
+    /// <summary>
+    /// Runs a script in the guest.
+    /// </summary>
+    public class RunScriptActivity
+    {
+    }
+}

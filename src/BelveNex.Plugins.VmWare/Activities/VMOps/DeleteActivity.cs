@@ -1,0 +1,9 @@
+namespace BelveNex.Plugins.VmWare.Activities.VMOps
+{
+    /// <summary>
+    /// Deletes a virtual machine.
+    /// </summary>
+    public class DeleteActivity
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace BelveNex.Plugins.VmWare.Activities.VMOps
+{
+    /// <summary>
+    /// Lists the snapshots of a virtual machine.
+    /// </summary>
+    public class ListSnapshotsActivity
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace BelveNex.Plugins.VmWare.Activities.VMOps
+{
+    /// <summary>
+    /// Resets a virtual machine.
+    /// </summary>
+    public class ResetActivity
+    {
+    }
+}

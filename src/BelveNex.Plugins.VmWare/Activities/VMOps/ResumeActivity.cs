@@ -1,0 +1,9 @@
+namespace BelveNex.Plugins.VmWare.Activities.VMOps
+{
+    /// <summary>
+    /// Resumes a paused virtual machine.
+    /// </summary>
+    public class ResumeActivity
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using System.Reflection;
+
+namespace BelveNex.Plugins.VmWare.Binders
+{
+    /// <summary>
+    /// Binds the VmConnectionEditorControl, the connection part of a VMware host activity: with Connect,
+    /// the fields of the Connect activity; otherwise the session that a Connect activity opened.
+    /// The binder of each editor that holds the control derives from this one.
+    /// </summary>
+    public abstract class VmConnectionBinder : ConnectBinder
+    {
+        public HostTypeConnection HostTypeConnection { get; set; }
+
+        /// <summary>
+        /// Writes the connection's own fields with Connect, and otherwise the session alone.
+        /// </summary>
+        protected override bool Saves(PropertyInfo property)
+        {
+            if (property.DeclaringType != typeof(ConnectBinder)) return true;
+
+            return (property.Name == nameof(Session)) != (HostTypeConnection == HostTypeConnection.Connect);
+        }
+    }
+}
