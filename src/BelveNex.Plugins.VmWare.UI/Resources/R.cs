@@ -27,6 +27,8 @@ namespace BelveNex.Resources.Plugins.VmWare
         public const string SpecifyValidValue = "Specify a valid value.";
         public const string SpecifyValidVariable = "Specify a valid variable name.";
         public const string SpecifyValidVmPath = "Specify a valid virtual machine path.";
+        public const string VixApiNotInstalled =
+            "The VMware VIX API is not installed on this computer. Install it to run the VMware activities.";
 
         public static Icon ActionVMWareHost
         {

@@ -5,7 +5,7 @@ namespace BelveNex.Plugins.VmWare.Binders.GuestOperations
     /// </summary>
     public class CopyFileBinder : GosConnectionBinder
     {
-        public string CopyFrom { get; set; }
+        public string CopyFrom { get; set; } = "Host";
 
         public string HostFilePath { get; set; }
 
