@@ -1,20 +1,11 @@
 namespace BelveNex.Plugins.VmWare.Binders.GuestOperations
 {
     /// <summary>
-    /// Binds the editor of the guest Connect activity: the host, the virtual machine and the guest login, and the session it opens.
+    /// Binds the editor of the guest Connect activity: the host, as the VMware host's Connect activity has it,
+    /// then the virtual machine and the guest login, and the session it opens.
     /// </summary>
-    public class ConnectBinder : ActivityBinder
+    public class ConnectBinder : Binders.ConnectBinder
     {
-        public HostType HostType { get; set; }
-
-        public string HostName { get; set; }
-
-        public string Username { get; set; }
-
-        public string Password { get; set; }
-
-        public string Session { get; set; }
-
         public string VmPath { get; set; }
 
         public string GuestUsername { get; set; }
@@ -32,7 +23,5 @@ namespace BelveNex.Plugins.VmWare.Binders.GuestOperations
         public string ToolsTimeout { get; set; }
 
         public string LoginTimeout { get; set; }
-
-        public string ConnTimeout { get; set; }
     }
 }

@@ -12,11 +12,12 @@ namespace BelveNex.Plugins.VmWare.Binders.GuestOperations
         public HostTypeConnection HostTypeConnection { get; set; }
 
         /// <summary>
-        /// Writes the connection's own fields with Connect, and otherwise the session alone.
+        /// Writes the activity's own fields and the choice itself; of the Connect activity's fields, those of the
+        /// connection with Connect, and otherwise the session alone.
         /// </summary>
         protected override bool Saves(PropertyInfo property)
         {
-            if (property.DeclaringType != typeof(ConnectBinder)) return true;
+            if (!property.DeclaringType.IsAssignableFrom(typeof(ConnectBinder))) return true;
 
             return (property.Name == nameof(Session)) != (HostTypeConnection == HostTypeConnection.Connect);
         }
