@@ -90,7 +90,7 @@ namespace BelveNex.Plugins.VmWare.UI.Controls
             if (Binder.HostTypeConnection == HostTypeConnection.Connect)
             {
                 HostType lHostType = Binder.HostType;
-                if (lHostType == HostType.Remote || lHostType == HostType.VCenter)
+                if (lHostType == HostType.Remote || lHostType == HostType.VSphereHost || lHostType == HostType.VCenter)
                 {
                     if (!parent.Validate(txtHostName, !string.IsNullOrWhiteSpace(txtHostName.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidHostname)) return false;
                 }

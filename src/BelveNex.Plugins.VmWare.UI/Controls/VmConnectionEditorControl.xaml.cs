@@ -65,7 +65,7 @@ namespace BelveNex.Plugins.VmWare.UI.Controls
             if (Binder.HostTypeConnection == HostTypeConnection.Connect)
             {
                 HostType lHostType = Binder.HostType;
-                if (lHostType == HostType.Remote || lHostType == HostType.VCenter)
+                if (lHostType == HostType.Remote || lHostType == HostType.VSphereHost || lHostType == HostType.VCenter)
                 {
                     Binder.Password = txtPassword.Password;
                 }
@@ -77,7 +77,7 @@ namespace BelveNex.Plugins.VmWare.UI.Controls
             if (Binder.HostTypeConnection == HostTypeConnection.Connect)
             {
                 HostType lHostType = (HostType)cmbHostType.SelectedValue;
-                if (lHostType == HostType.Remote || lHostType == HostType.VCenter)
+                if (lHostType == HostType.Remote || lHostType == HostType.VSphereHost || lHostType == HostType.VCenter)
                     if (!parent.Validate(txtHostName, !string.IsNullOrWhiteSpace(txtHostName.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidHostname)) return false;
             }
             else

@@ -43,7 +43,7 @@ namespace BelveNex.Plugins.VmWare.UI.Activities.GuestOSOps
         {
             args.IsValid = false;
 
-            if (Binder.HostType == HostType.Workstation || Binder.HostType == HostType.WorkstationLocal)
+            if (Binder.HostType != HostType.Workstation && Binder.HostType != HostType.WorkstationLocal)
             {
                 if (!Validate(txtHostName, !string.IsNullOrWhiteSpace(txtHostName.Text),
                     BelveNex.Resources.Plugins.VmWare.R.SpecifyValidHostname)) return;

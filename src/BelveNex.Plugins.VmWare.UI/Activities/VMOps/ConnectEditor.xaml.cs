@@ -37,7 +37,7 @@ namespace BelveNex.Plugins.VmWare.UI.Activities.VMOps
             args.IsValid = false;
             
             HostType hostType = Binder.HostType;
-            if (hostType == HostType.VCenter || hostType == HostType.VSphereHost)
+            if (hostType == HostType.VCenter || hostType == HostType.VSphereHost || hostType == HostType.Remote)
                 if (!Validate(txtHostName, !string.IsNullOrEmpty(txtHostName.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidHostname)) return;
             if (!Validate(cmbSession, !string.IsNullOrEmpty(cmbSession.Text), BelveNex.Resources.Plugins.VmWare.R.SpecifyValidSession)) return;
             args.IsValid = true;
